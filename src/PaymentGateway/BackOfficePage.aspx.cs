@@ -32,8 +32,7 @@ public class PaymentGateway_BackOfficePage : FT.BasePageUI
         {
             try
             {
-                NameValueCollection queryCollection = new NameValueCollection();
-                queryCollection = Request.Form;
+                NameValueCollection queryCollection = Request.Form;
                 StructGen objStruct1 = new StructGen();
                 // Both values are read from the same posted "XML" form field, so a missing or
                 // malformed field fails here and is only logged.
