@@ -33,11 +33,11 @@ public class PaymentGateway_BackOfficePage : FT.BasePageUI
             try
             {
                 NameValueCollection queryCollection = Request.Form;
-                StructGen objStruct1 = new StructGen();
+                StructGen objStructGen = new StructGen();
                 // Both values are read from the same posted "XML" form field, so a missing or
                 // malformed field fails here and is only logged.
-                string strRefrenceNo = objStruct1.GetAtrribute(queryCollection["XML"], "RefrenceNo");
-                string strClientCode = objStruct1.GetAtrribute(queryCollection["XML"], "ClientCode");
+                string strRefrenceNo = objStructGen.GetAtrribute(queryCollection["XML"], "RefrenceNo");
+                string strClientCode = objStructGen.GetAtrribute(queryCollection["XML"], "ClientCode");
                 txtClientCode.Value = strClientCode;
                 txtSerialNo.Value = strRefrenceNo;
                 XML.Value = BackOfficeResponse(strClientCode, strRefrenceNo);
